@@ -3,10 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using BlazorAppClientDemo.Shared;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Web;
-using Syncfusion.Blazor;
 using Syncfusion.Blazor.Navigations;
 using Syncfusion.Blazor.DropDowns;
 
