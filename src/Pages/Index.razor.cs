@@ -62,9 +62,12 @@ namespace BlazorAppClientDemo.Client.Pages
         public void OnChangeWorkSpace(Syncfusion.Blazor.DropDowns.ChangeEventArgs<Nullable<int>> args)
         {
             // New collections replace the old ones rather than being cleared, so the profile and
-            // role lists drop every entry from the workspace picked before.
+            // role lists drop every entry from the workspace picked before, and their choices go
+            // too, since the same IDs name other games in the new workspace.
             SecondDdl = new ObservableCollection<GenericKeyValuePair>();
             ThridDdl = new ObservableCollection<GenericKeyValuePair>();
+            SecondVal = null;
+            ThirdVal = null;
             // Assumes the first list holds a value once the change event fires; if it is cleared
             // to null, .Value throws, and an ID not found in ComplexGames makes First throw.
             var Selection = ComplexGames.First(c => c.ID == DropVal.Value);

@@ -56,6 +56,12 @@ namespace BlazorAppClientDemo.Client.Tests
             Assert.Equal((4, 6), (page.SecondVal, page.ThirdVal));
             Assert.Equal("1 - Cricket", Shown(app.FindAll("select")[1]));
             Assert.Equal("1 - Golf", Shown(app.FindAll("select")[2]));
+
+            app.FindAll("select")[0].Change("2");
+
+            Assert.Equal((null, null), (page.SecondVal, page.ThirdVal));
+            Assert.Equal("", Options(app.FindAll("select")[1])[0]);
+            Assert.Equal("", Options(app.FindAll("select")[2])[0]);
         }
     }
 }
