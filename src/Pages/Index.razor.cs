@@ -56,7 +56,7 @@ namespace BlazorAppClientDemo.Client.Pages
 
         public List<GenericKeyValuePair> FirstDdl = new List<GenericKeyValuePair>() { };
         public ObservableCollection<GenericKeyValuePair> SecondDdl { get; set; } = new ObservableCollection<GenericKeyValuePair> { };
-        public ObservableCollection<GenericKeyValuePair> ThridDdl { get; set; } = new ObservableCollection<GenericKeyValuePair>
+        public ObservableCollection<GenericKeyValuePair> ThirdDdl { get; set; } = new ObservableCollection<GenericKeyValuePair>
     { };
 
         public void OnChangeWorkSpace(Syncfusion.Blazor.DropDowns.ChangeEventArgs<Nullable<int>> args)
@@ -65,7 +65,7 @@ namespace BlazorAppClientDemo.Client.Pages
             // role lists drop every entry from the workspace picked before, and their choices go
             // too, since the same IDs name other games in the new workspace.
             SecondDdl = new ObservableCollection<GenericKeyValuePair>();
-            ThridDdl = new ObservableCollection<GenericKeyValuePair>();
+            ThirdDdl = new ObservableCollection<GenericKeyValuePair>();
             SecondVal = null;
             ThirdVal = null;
             // Assumes the first list holds a value once the change event fires; if it is cleared
@@ -78,7 +78,7 @@ namespace BlazorAppClientDemo.Client.Pages
                 // The profile and role lists get separate item objects built from the same game,
                 // so both show all seven entries of the chosen workspace.
                 SecondDdl.Add(new GenericKeyValuePair { ID = gamef.ID, Text = gamef.Text });
-                ThridDdl.Add(new GenericKeyValuePair { ID = gamef.ID, Text = gamef.Text });
+                ThirdDdl.Add(new GenericKeyValuePair { ID = gamef.ID, Text = gamef.Text });
             }
         }
         public class ComplexGameFields
