@@ -59,7 +59,7 @@ namespace BlazorAppClientDemo.Client.Pages
         public ObservableCollection<GenericKeyValuePair> ThirdDdl { get; set; } = new ObservableCollection<GenericKeyValuePair>
     { };
 
-        public void OnChangeWorkSpace(Syncfusion.Blazor.DropDowns.ChangeEventArgs<Nullable<int>> args)
+        public void OnChangeWorkSpace(Syncfusion.Blazor.DropDowns.ChangeEventArgs<int?> args)
         {
             // New collections replace the old ones rather than being cleared, so the profile and
             // role lists drop every entry from the workspace picked before, and their choices go
