@@ -72,13 +72,13 @@ namespace BlazorAppClientDemo.Client.Pages
             // to null, .Value throws, and an ID not found in ComplexGames makes First throw.
             var Selection = ComplexGames.First(c => c.ID == DropVal.Value);
 
-            foreach (var gamef in Selection.Games)
+            foreach (var game in Selection.Games)
             {
 
                 // The profile and role lists get separate item objects built from the same game,
                 // so both show all seven entries of the chosen workspace.
-                SecondDdl.Add(new GenericKeyValuePair { ID = gamef.ID, Text = gamef.Text });
-                ThirdDdl.Add(new GenericKeyValuePair { ID = gamef.ID, Text = gamef.Text });
+                SecondDdl.Add(new GenericKeyValuePair { ID = game.ID, Text = game.Text });
+                ThirdDdl.Add(new GenericKeyValuePair { ID = game.ID, Text = game.Text });
             }
         }
         public class ComplexGameFields
